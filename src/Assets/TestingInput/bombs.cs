@@ -1,0 +1,99 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class NewMonoBehaviourScript : MonoBehaviour
+{
+    float time1;
+    float timeless;
+
+    public GameObject character;
+    public GameObject bombi;
+    public GameObject Knopf;
+    public GameObject fall;
+    public Button button;
+    public Button retrybutton;
+   
+    Coroutine runningCoroutine;
+
+
+    void Start()
+    {
+        Debug.Log("Sigma");
+        button.onClick.AddListener(Start2);
+        retrybutton.onClick.AddListener(retryon);
+
+
+
+    }
+    void Start2()
+    {
+        Destroy(Knopf);
+
+        runningCoroutine = StartCoroutine(looping());
+    }
+
+    void retryon()
+    {
+        retrybutton.gameObject.SetActive(false);
+        StopCoroutine(runningCoroutine);
+        runningCoroutine = StartCoroutine(looping());
+    }
+
+    void Update()
+    {
+        time1 = time1 + Time.deltaTime;
+    }
+
+    IEnumerator looping()
+    {
+        
+
+        timeless = 1f;
+
+
+        while (true)
+        {
+            if (character.activeSelf)
+            {
+                if (time1 >= 15 && timeless >= 0.1f)
+                {
+                    timeless = timeless - 0.1f;
+                    time1 = 0;
+                }
+
+
+
+                float randomx = Random.Range(-8f, 8f);
+                float randomz = Random.Range(3.5f, 11.2f);
+
+
+                GameObject newBomb = Instantiate(bombi);
+                newBomb.tag = "bombclone";
+                newBomb.SetActive(true);
+                GameObject newfall = Instantiate(fall);
+                newfall.tag = "fallthingclone";
+                newBomb.transform.SetParent(newfall.transform);
+
+                newfall.transform.position = new Vector3(randomx, 0.547f, randomz);
+
+                newBomb.transform.position = new Vector3(randomx, 10, randomz);
+
+                yield return new WaitForSeconds(timeless);
+                Debug.Log(timeless);
+            }
+            else
+            {
+
+                break;
+            }
+
+        }
+
+
+
+
+
+    }
+}
