@@ -70,12 +70,14 @@ public class Rigidbody : Component // mass 1, no gravity
     public void AddForce(float x, float y, float z) => linearVelocity += new Vector3(x, y, z) * Time.fixedDeltaTime;
 }
 
-public class Collider : Component // a box of 1 x 1 x 1
+public class Collider : Component // a box
 {
+    public Vector3 size = new(1, 1, 1);
     internal bool Touches(Collider o)
     {
         var d = transform.position + o.transform.position * -1;
-        return Math.Abs(d.x) < 1 && Math.Abs(d.y) < 1 && Math.Abs(d.z) < 1;
+        var s = (size + o.size) * .5f;
+        return Math.Abs(d.x) < s.x && Math.Abs(d.y) < s.y && Math.Abs(d.z) < s.z;
     }
 }
 
