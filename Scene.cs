@@ -32,11 +32,11 @@ public static class Scene
         timer = new GameObject().AddComponent<TMP_Text>();
         timer.text = "0";
         var holder = new GameObject();
-        var clock = holder.AddComponent<text>();
-        (clock.mytext, clock.button, clock.character, clock.retrybutton) = (timer, startButton, player, retryButton);
         var drops = holder.AddComponent<NewMonoBehaviourScript>();
         (drops.character, drops.bombi, drops.Knopf, drops.fall) = (player, bomb, startButton.gameObject, fall);
         (drops.button, drops.retrybutton) = (startButton, retryButton);
+        var clock = holder.AddComponent<text>();
+        (clock.mytext, clock.button, clock.character, clock.retrybutton) = (timer, startButton, player, retryButton);
         holder.AddComponent<ShowPath>();
         MonoBehaviour.Frame();
     }

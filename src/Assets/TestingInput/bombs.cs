@@ -37,6 +37,7 @@ public class NewMonoBehaviourScript : MonoBehaviour
     void retryon()
     {
         retrybutton.gameObject.SetActive(false);
+        character.SetActive(true);
         StopCoroutine(runningCoroutine);
         runningCoroutine = StartCoroutine(looping());
     }
