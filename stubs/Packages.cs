@@ -9,7 +9,6 @@ namespace UnityEngine.InputSystem
     {
         public record struct CallbackContext(object value)
         {
-            public object control => null;
             public T ReadValue<T>() => (T)value;
         }
     }

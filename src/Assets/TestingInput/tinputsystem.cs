@@ -9,7 +9,6 @@ public class movment : MonoBehaviour
 
     public void Onkkooe(InputAction.CallbackContext context)
     {
-        var test = context.control;
         
 
 
