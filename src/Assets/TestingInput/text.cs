@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class text : MonoBehaviour
 {
     bool timer;
-    float timee;
+    float elapsed;
     public TMP_Text mytext;
     
     void Startcounter()
@@ -20,18 +20,18 @@ public class text : MonoBehaviour
     void Start()
     {
         button.onClick.AddListener(Startcounter);
-        retrybutton.onClick.AddListener(retryacitvated);
+        retrybutton.onClick.AddListener(retryactivated);
         
         
 
     }
 
-    void retryacitvated()
+    void retryactivated()
     {
         character.SetActive(true);
         character.transform.position = new Vector3(0, 1.06f, 4.9f);
         timer = true;
-        timee = 0;
+        elapsed = 0;
 
         
 
@@ -43,8 +43,8 @@ public class text : MonoBehaviour
     {
         if (character.activeSelf && timer)
         {
-            timee = timee + Time.deltaTime;
-            mytext.text = timee.ToString();
+            elapsed = elapsed + Time.deltaTime;
+            mytext.text = elapsed.ToString();
 
         }
         else
