@@ -5,8 +5,8 @@ using UnityEngine.UI;
 
 public class NewMonoBehaviourScript : MonoBehaviour
 {
-    float time1;
-    float timeless;
+    float sinceSpeedup;
+    float interval;
 
     public GameObject character;
     public GameObject bombi;
@@ -21,13 +21,13 @@ public class NewMonoBehaviourScript : MonoBehaviour
     void Start()
     {
         Debug.Log("Sigma");
-        button.onClick.AddListener(Start2);
+        button.onClick.AddListener(StartGame);
         retrybutton.onClick.AddListener(retryon);
 
 
 
     }
-    void Start2()
+    void StartGame()
     {
         Destroy(Knopf);
 
@@ -44,24 +44,24 @@ public class NewMonoBehaviourScript : MonoBehaviour
 
     void Update()
     {
-        time1 = time1 + Time.deltaTime;
+        sinceSpeedup = sinceSpeedup + Time.deltaTime;
     }
 
     IEnumerator looping()
     {
         
 
-        timeless = 1f;
+        interval = 1f;
 
 
         while (true)
         {
             if (character.activeSelf)
             {
-                if (time1 >= 15 && timeless >= 0.1f)
+                if (sinceSpeedup >= 15 && interval >= 0.1f)
                 {
-                    timeless = timeless - 0.1f;
-                    time1 = 0;
+                    interval = interval - 0.1f;
+                    sinceSpeedup = 0;
                 }
 
 
@@ -81,8 +81,8 @@ public class NewMonoBehaviourScript : MonoBehaviour
 
                 newBomb.transform.position = new Vector3(randomx, 10, randomz);
 
-                yield return new WaitForSeconds(timeless);
-                Debug.Log(timeless);
+                yield return new WaitForSeconds(interval);
+                Debug.Log(interval);
             }
             else
             {
